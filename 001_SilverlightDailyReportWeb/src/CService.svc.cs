@@ -7,6 +7,7 @@ namespace SilverlightDailyReport.Web
 {
     [ServiceContract(Namespace = "")]
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
     public class CService
     {
 CustomerL2SDataContext context = new CustomerL2SDataContext();

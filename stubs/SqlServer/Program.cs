@@ -27,7 +27,11 @@ Console.WriteLine($"SQL Server stand-in listening on 127.0.0.1:{port}");
 while (true)
 {
     var client = listener.AcceptTcpClient();
-    new Thread(() => new Tds(client.GetStream(), postgres).Serve()) { IsBackground = true }.Start();
+    new Thread(() =>
+    {
+        try { new Tds(client.GetStream(), postgres).Serve(); }
+        catch (Exception e) { Console.Error.WriteLine(e); }
+    }) { IsBackground = true }.Start();
 }
 
 class Tds(NetworkStream stream, string postgres)
