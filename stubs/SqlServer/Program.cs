@@ -206,7 +206,8 @@ class Tds(NetworkStream stream, string postgres)
     void TransactionManager(BinaryReader r, BinaryWriter w)
     {
         var descriptor = BitConverter.GetBytes(transactionId);
-        switch (r.ReadUInt16())
+        var request = r.ReadUInt16();
+        switch (request)
         {
             case 5: // TM_BEGIN_XACT
                 transaction = db.BeginTransaction();
@@ -222,7 +223,7 @@ class Tds(NetworkStream stream, string postgres)
                 transaction = null;
                 EnvChange(w, 10, [], descriptor);
                 break;
-            default: throw new NotSupportedException("transaction manager request");
+            default: throw new NotSupportedException($"transaction manager request {request}");
         }
         DoneToken(w, Done, 0, 0);
     }
