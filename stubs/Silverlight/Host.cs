@@ -21,6 +21,7 @@ namespace Silverlight
     {
         private static readonly object outputLock = new object();
         private static BlockingCollection<Action> dispatcher;
+        private static System.Threading.Thread dispatcherThread;
         private static TextWriter output;
 
         public static int Main(string[] args)
@@ -37,8 +38,12 @@ namespace Silverlight
             {
                 Input(line);
             }
-            Post(() => Application.Current.OnExit());
-            dispatcher.CompleteAdding();
+            Post(() =>
+            {
+                Application.Current.OnExit();
+                dispatcher.CompleteAdding();
+            });
+            dispatcherThread.Join();
             return 0;
         }
 
@@ -47,7 +52,8 @@ namespace Silverlight
             dispatcher?.CompleteAdding();
             output = writer;
             var queue = dispatcher = new BlockingCollection<Action>();
-            new System.Threading.Thread(() => Run(queue)).Start();
+            dispatcherThread = new System.Threading.Thread(() => Run(queue)) { IsBackground = true };
+            dispatcherThread.Start();
             Post(() =>
             {
                 var app = (Application)Activator.CreateInstance(application);
