@@ -12,6 +12,7 @@ using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -21,7 +22,7 @@ namespace Silverlight
     {
         private static readonly object outputLock = new object();
         private static BlockingCollection<Action> dispatcher;
-        private static System.Threading.Thread dispatcherThread;
+        private static Thread dispatcherThread;
         private static TextWriter output;
 
         public static int Main(string[] args)
@@ -52,7 +53,7 @@ namespace Silverlight
             dispatcher?.CompleteAdding();
             output = writer;
             var queue = dispatcher = new BlockingCollection<Action>();
-            dispatcherThread = new System.Threading.Thread(() => Run(queue)) { IsBackground = true };
+            dispatcherThread = new Thread(() => Run(queue)) { IsBackground = true };
             dispatcherThread.Start();
             Post(() =>
             {
