@@ -173,6 +173,7 @@ class Tds(NetworkStream stream, string postgres)
     bool Execute(BinaryWriter w, string sql, List<(string Name, object Value)> values, bool rpc)
     {
         var statements = Statements(sql).ToList();
+        var done = rpc ? DoneInProc : Done;
         for (var i = 0; i < statements.Count; i++)
         {
             var more = rpc || i < statements.Count - 1 ? More : (ushort)0;
@@ -184,19 +185,19 @@ class Tds(NetworkStream stream, string postgres)
                 using var reader = command.ExecuteReader();
                 if (reader.FieldCount == 0)
                 {
-                    DoneToken(w, rpc ? DoneInProc : Done, (ushort)(more | Count), reader.RecordsAffected);
+                    DoneToken(w, done, (ushort)(more | Count), reader.RecordsAffected);
                     continue;
                 }
                 ColumnMetadata(w, reader);
                 var rows = 0;
                 for (; reader.Read(); rows++)
                     Row(w, reader);
-                DoneToken(w, rpc ? DoneInProc : Done, (ushort)(more | Count), rows);
+                DoneToken(w, done, (ushort)(more | Count), rows);
             }
             catch (NpgsqlException e)
             {
                 ErrorToken(w, e);
-                DoneToken(w, rpc ? DoneInProc : Done, (ushort)(more | Error), 0);
+                DoneToken(w, done, (ushort)(more | Error), 0);
                 return true;
             }
         }
@@ -274,8 +275,9 @@ class Tds(NetworkStream stream, string postgres)
 
     static void ErrorToken(BinaryWriter w, NpgsqlException e)
     {
-        var state = (e as PostgresException)?.SqlState;
-        var message = (e as PostgresException)?.MessageText ?? e.Message;
+        var postgresError = e as PostgresException;
+        var state = postgresError?.SqlState;
+        var message = postgresError?.MessageText ?? e.Message;
         var body = new MemoryStream();
         var b = new BinaryWriter(body);
         b.Write(state == "23502" ? 515 : state == "22001" ? 8152 : 50000);
