@@ -103,6 +103,11 @@ namespace SilverlightDailyReport.Tests
             Type(WebSiteTests.Customer("TOOLONG"), "100");
             Host.Input("click AddButton");
             page.WaitFor("xInfoBox.Text: Operation Failed");
+
+            Type(WebSiteTests.Customer(), "");
+            Host.Input("click AddButton");
+            page.WaitFor("xInfoBox.Text: Operation Failed");
+            Assert.NotEqual("", ((TextBox)main.FindName("xCustomerName")).Text);
         }
 
         [Fact]
@@ -148,11 +153,10 @@ namespace SilverlightDailyReport.Tests
         }
 
         [Fact]
-        public void AddWithAnEmptyAmountReportsTheErrorToThePage()
+        public void AnUnhandledErrorIsReportedToThePage()
         {
             Start();
-            Type(WebSiteTests.Customer(), "");
-            Host.Input("click AddButton");
+            Host.Input("click NoSuchButton");
             page.WaitFor("HtmlPage.Window.Eval: throw new Error(\"Unhandled Error in Silverlight Application ");
         }
 

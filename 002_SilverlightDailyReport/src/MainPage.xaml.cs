@@ -144,7 +144,13 @@ namespace SilverlightDailyReport
             aCustomer.customerName = xCustomerName.Text;
             aCustomer.customerCompany = xCustomerCompany.Text;
             aCustomer.customerState = xCustomerState.Text;
-            aCustomer.customerSaleAmount = Convert.ToInt32(xCustomerSales.Text);
+            int number;
+            if (!int.TryParse(xCustomerSales.Text, out number))
+            {
+                xInfoBox.Text = "Operation Failed";
+                return;
+            }
+            aCustomer.customerSaleAmount = number;
 
             if (NetworkInterface.GetIsNetworkAvailable())
             {
@@ -154,7 +160,12 @@ namespace SilverlightDailyReport
                 }
                 else if ((sender as Button).Content.ToString() == "Submit")
                 {
-                    aCustomer.customerID = Convert.ToInt32(xCustomerID.Text);
+                    if (!int.TryParse(xCustomerID.Text, out number))
+                    {
+                        xInfoBox.Text = "Operation Failed";
+                        return;
+                    }
+                    aCustomer.customerID = number;
                     context.EditCustomerAsync(aCustomer);
 
                 }
