@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -75,6 +76,30 @@ namespace SilverlightDailyReport.Tests
             Assert.Equal("", ((TextBox)main.FindName("xCustomerName")).Text);
         }
 
+        // Stops nginx, the web site's front (see web.sh), for the action, and starts it again.
+        private static void WithTheWebSiteDown(Action action)
+        {
+            Nginx("-s stop");
+            while (File.Exists("/tmp/SilverlightDailyReport/nginx.pid"))
+            {
+                Thread.Sleep(100);
+            }
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Nginx("");
+            }
+        }
+
+        private static void Nginx(string arguments)
+        {
+            var root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../"));
+            Process.Start("nginx", "-p \"" + root + "\" -c nginx.conf " + arguments).WaitForExit();
+        }
+
         private static string Row(MainPage main, CustomerTable customer) =>
             main.allCustomers.Select((c, i) => c.customerName == customer.customerName ? i.ToString() : null).Single(i => i != null);
 
@@ -84,6 +109,19 @@ namespace SilverlightDailyReport.Tests
             var main = Start();
             Assert.NotNull(main.allCustomers);
             Assert.Null(((TextBlock)main.FindName("xBrowserTB")).Text);
+        }
+
+        [Fact]
+        public void FailedCallsShowOperationFailed()
+        {
+            WithTheWebSiteDown(() =>
+            {
+                Host.Start(typeof(App), false, page);
+                page.WaitFor("xInfoBox.Text: Operation Failed");
+                Type(WebSiteTests.Customer(), "100");
+                Host.Input("click AddButton");
+                page.WaitFor("xInfoBox.Text: Operation Failed");
+            });
         }
 
         [Fact]

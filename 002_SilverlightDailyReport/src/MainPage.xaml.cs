@@ -47,7 +47,7 @@ namespace SilverlightDailyReport
         /// <param name="e"></param>
         void context_EditCustomerCompleted(object sender, EditCustomerCompletedEventArgs e)
         {
-            if (e.Result)
+            if (e.Error == null && e.Result)
             {
                 AddButton.Content = "Add";
                 EditButton.Content = "Edit";
@@ -67,7 +67,7 @@ namespace SilverlightDailyReport
         /// <param name="e"></param>
         void context_AddCustomersCompleted(object sender, AddCustomersCompletedEventArgs e)
         {
-            if (e.Result)
+            if (e.Error == null && e.Result)
             {
                 //it went well
                 ClearTextBoxes();
@@ -87,7 +87,7 @@ namespace SilverlightDailyReport
         /// <param name="e"></param>
         void context_AddCustomerCompleted(object sender, AddCustomerCompletedEventArgs e)
         {
-            if (e.Result)
+            if (e.Error == null && e.Result)
             {
                 //it went well
                 ClearTextBoxes();
@@ -102,10 +102,15 @@ namespace SilverlightDailyReport
 
         void context_GetCustomersCompleted(object sender, GetCustomersCompletedEventArgs e)
         {
-
-            allCustomers = e.Result;
-            xDataGrid.ItemsSource = allCustomers;
-
+            if (e.Error == null)
+            {
+                allCustomers = e.Result;
+                xDataGrid.ItemsSource = allCustomers;
+            }
+            else
+            {
+                xInfoBox.Text = "Operation Failed";
+            }
 
         }
 
