@@ -71,12 +71,16 @@ namespace SilverlightDailyReport
             {
                 //it went well
                 ClearTextBoxes();
-                offlineCustomers.Clear();
                 context.GetCustomersAsync();
                 xInfoBox.Text = "Multiple Add Successful!";
             }
             else
             {
+                //back to the queue, for the next network access
+                foreach (CustomerTable aCustomer in (ObservableCollection<CustomerTable>)e.UserState)
+                {
+                    offlineCustomers.Add(aCustomer);
+                }
                 xInfoBox.Text = "Operation Failed";
             }
         }
@@ -128,7 +132,8 @@ namespace SilverlightDailyReport
                 isNetworked = true;
                 if (offlineCustomers.Count > 0)
                 {
-                    context.AddCustomersAsync(offlineCustomers);
+                    context.AddCustomersAsync(offlineCustomers, offlineCustomers);
+                    offlineCustomers = new ObservableCollection<CustomerTable>();
                 }
                 if (xDataGrid.ItemsSource == null)
                 {
@@ -175,11 +180,16 @@ namespace SilverlightDailyReport
 
                 }
             }
-            else
+            else if ((sender as Button).Content.ToString() == "Add")
             {
                 xInfoBox.Text = "Customer added to queue, upload will commence on network access";
                 offlineCustomers.Add(aCustomer);
                 ClearTextBoxes();
+            }
+            else
+            {
+                //an edit can't be queued: the queue holds new customers
+                xInfoBox.Text = "Operation Failed";
             }
         }
 
