@@ -3,6 +3,6 @@
 # Usage: ./client.sh [--out-of-browser]; it reads input lines (see README.md) until the end of the input.
 set -e
 cd "$(dirname "$0")"
-dotnet build -nologo -v q 002_SilverlightDailyReport >&2
-bin=002_SilverlightDailyReport/bin/Debug/net48
+dotnet build -nologo -v q SilverlightDailyReport >&2
+bin=SilverlightDailyReport/bin/Debug/net48
 exec mono $bin/Silverlight.exe $bin/SilverlightDailyReport.dll "$@"

@@ -8,14 +8,14 @@ mkdir -p $run
 case "$1" in
 start)
     dotnet build -nologo -v q stubs/SqlServer
-    dotnet build -nologo -v q 001_SilverlightDailyReportWeb
+    dotnet build -nologo -v q SilverlightDailyReport.Web
     pg_ctlcluster 15 main start 2>/dev/null || true
     runuser -u postgres -- createuser "$(id -un)" 2>/dev/null || true
     runuser -u postgres -- createdb -O "$(id -un)" DRTest 2>/dev/null || true
     dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 1433 "Host=/var/run/postgresql;Database=DRTest" \
-        001_SilverlightDailyReportWeb/DRTest.sql > $run/sqlserver.log 2>&1 &
+        SilverlightDailyReport.Web/DRTest.sql > $run/sqlserver.log 2>&1 &
     echo $! > $run/sqlserver.pid
-    (cd $run && exec fastcgi-mono-server4 /applications=/:"$OLDPWD/001_SilverlightDailyReportWeb" /socket=tcp:127.0.0.1:9000) > $run/fastcgi.log 2>&1 &
+    (cd $run && exec fastcgi-mono-server4 /applications=/:"$OLDPWD/SilverlightDailyReport.Web" /socket=tcp:127.0.0.1:9000) > $run/fastcgi.log 2>&1 &
     echo $! > $run/fastcgi.pid
     nginx -p "$PWD/" -c nginx.conf
     for i in $(seq 120); do

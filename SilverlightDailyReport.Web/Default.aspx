@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="src/Default.aspx.cs" Inherits="SilverlightDailyReport.Web._Default" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Default.aspx.cs" Inherits="SilverlightDailyReport.Web._Default" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">
