@@ -12,7 +12,7 @@ using Xunit;
 
 namespace SilverlightDailyReport.Tests
 {
-    // C1 to C3 and C5 to C7: App and MainPage started on the Silverlight stand-in, against the running web site.
+    // App and MainPage started on the Silverlight stand-in, against the running web site.
     public class ClientTests
     {
         private readonly Page page = new Page();

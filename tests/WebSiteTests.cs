@@ -10,7 +10,7 @@ using Xunit;
 
 namespace SilverlightDailyReport.Tests
 {
-    // W1 to W6 and C8: the web site's start page and CService, called through the client's proxy as MainPage calls it.
+    // The web site's start page and CService, called through the client's proxy as MainPage calls it.
     public class WebSiteTests
     {
         private readonly CServiceClient client = new CServiceClient();
