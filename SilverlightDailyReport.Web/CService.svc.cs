@@ -10,7 +10,7 @@ namespace SilverlightDailyReport.Web
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
     public class CService
     {
-CustomerL2SDataContext context = new CustomerL2SDataContext();
+        CustomerL2SDataContext context = new CustomerL2SDataContext();
 
         [OperationContract]
         public List<CustomerTable> GetCustomers()

@@ -1,5 +1,6 @@
 using System.Data.Linq;
-using System.Data.Linq.Mapping;using System.Collections.Generic;
+using System.Data.Linq.Mapping;
+using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.Configuration;
@@ -53,4 +54,3 @@ namespace SilverlightDailyReport.Web
 
 	}
 }
-#pragma warning restore 1591

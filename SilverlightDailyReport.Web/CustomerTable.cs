@@ -1,5 +1,6 @@
 using System.Data.Linq;
-using System.Data.Linq.Mapping;using System.Data;
+using System.Data.Linq.Mapping;
+using System.Data;
 using System.Linq.Expressions;
 using System.ComponentModel;
 using System;
@@ -162,4 +163,3 @@ namespace SilverlightDailyReport.Web
 		}
 	}
 }
-#pragma warning restore 1591
